@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace Vallevik.Component
+{
+    public class SJButton : Button
+    {
+    }
+}
