@@ -21,6 +21,7 @@ namespace Vallevik.View
         {
             LogManager.GetLogger(GetType()).Info("show login");
             InitializeComponent();
+            DataContext = GlobalContext.Current.VM.Login;
 
             Messenger.Default.Register<string>(this, "login-success",
                 (s) =>

@@ -1,4 +1,4 @@
-# Stand-in for the program's server, on 127.0.0.1:5080: answers the service info from server.json.
+# Stand-in for the program's server, on 127.0.0.1:5080: answers the service info and checks the login password from server.json.
 import json, os
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
@@ -18,6 +18,12 @@ class Handler(BaseHTTPRequestHandler):
         if self.path != '/serviceinfo':
             return self.send_error(404)
         self.reply({'Success': True, 'Result': {'Welcome': data['Welcome'], 'Slogan': data['Slogan']}})
+
+    def do_POST(self):
+        if self.path != '/login':
+            return self.send_error(404)
+        body = json.loads(self.rfile.read(int(self.headers['Content-Length'])))
+        self.reply({'Success': body.get('Password') == data['Password']})
 
 
 HTTPServer(('127.0.0.1', 5080), Handler).serve_forever()

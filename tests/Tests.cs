@@ -19,4 +19,11 @@ public class Tests
         Assert.Equal("Welcome to Program", response.Result.Welcome);
         Assert.Equal("Sign in to go on", response.Result.Slogan);
     }
+
+    [Fact]
+    public void LoginSucceedsOnlyWithServersPassword()
+    {
+        Assert.True(UserService.Login(GlobalContext.Current.BasicParam, "secret").Success);
+        Assert.False(UserService.Login(GlobalContext.Current.BasicParam, "wrong").Success);
+    }
 }
