@@ -32,8 +32,7 @@ namespace Vallevik.View
                     {
                         // The main window is shown before this one closes so the application
                         // always has an open window.
-                        MainWindow main = new MainWindow();
-                        main.Show();
+                        new MainWindow().Show();
                         this.Close();
                     }));                    
                 });
@@ -64,8 +63,7 @@ namespace Vallevik.View
 
         private void btn_register_Click(object sender, RoutedEventArgs e)
         {
-            UserAgreementDialog agreement = new UserAgreementDialog();
-            agreement.ShowDialog();
+            new UserAgreementDialog().ShowDialog();
         }
 
         private void Btn_nologin_Click(object sender, RoutedEventArgs e)
@@ -81,8 +79,7 @@ namespace Vallevik.View
             // An empty stored password leaves the box blank; only a non-empty value is decrypted.
             if (!string.IsNullOrEmpty(GlobalContext.Current.SystemConfig.Password))
             {
-                var password = StringHelper.Decrypt(GlobalContext.Current.SystemConfig.Password);
-                login_password.Password = password;
+                login_password.Password = StringHelper.Decrypt(GlobalContext.Current.SystemConfig.Password);
             }
 
             Task.Factory.StartNew(() =>
